@@ -33,8 +33,9 @@ public static class Program {
 		Console.WriteLine("sprite after Start: scale " + scene.sprite.transform.localScale + ", position " + scene.sprite.transform.localPosition);
 		GameObject obj = new GameObject("obj");
 		obj.transform.localPosition = new Vector3(3, 2, 1);
+		Console.Write("MultiScaleX of " + obj.transform.localPosition + ": ");
 		MultiresolutionObject.MultiScaleX(obj);
-		Console.WriteLine("MultiScaleX of (3.00, 2.00, 1.00): " + obj.transform.localPosition);
+		Console.WriteLine(obj.transform.localPosition);
 		return 0;
 	}
 }

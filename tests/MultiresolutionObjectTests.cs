@@ -16,12 +16,8 @@ public class MultiresolutionObjectTests {
 	[Fact]
 	public void StartStretchesXScaleAndXPositionAndSetsLandscape () {
 		Screen.orientation = ScreenOrientation.Unknown;
-		new GameObject("Main Camera").AddComponent<Camera>();
-		GameObject sprite = new GameObject("sprite");
-		sprite.AddComponent<SpriteRenderer>();
-		sprite.AddComponent<MultiresolutionObject>();
-		sprite.transform.localScale = new Vector3(2, 3, 1);
-		sprite.transform.localPosition = new Vector3(3, 2, 1);
+		// The scene's sprite: scale (2, 3, 1), position (3, 2, 1).
+		GameObject sprite = new GameplayScene().sprite;
 
 		sprite.SendMessage("Start");
 
