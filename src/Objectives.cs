@@ -146,8 +146,7 @@ public class Objectives : MonoBehaviour {
 	public void goatCollidedWithObjectType(GameObject collisionObject){
 	
 		// The category comes from the parent's tag, not the hit object's own tag.
-		string objectName=collisionObject.transform.parent.tag;
-		decreaseCountAccordingtoTag(objectName);
+		decreaseCountAccordingtoTag(collisionObject.transform.parent.tag);
 		// Untagging the hit object marks it used; presumably the collision script skips untagged
 		// objects, so one object cannot count twice.
 		collisionObject.transform.tag="Untagged";
