@@ -23,7 +23,7 @@ public class MultiresolutionObject : MonoBehaviour {
 		
 		Screen.orientation = ScreenOrientation.Landscape; //setting game landscape
 
-		render = (SpriteRenderer)gameObject.GetComponent<SpriteRenderer> ().renderer;
+		render = gameObject.GetComponent<SpriteRenderer> ();
 		// leftCorner is computed from the local scale, not a position, and nothing below reads it.
 		var leftCorner = Camera.main.WorldToScreenPoint (render.transform.localScale);
 

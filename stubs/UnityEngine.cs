@@ -91,10 +91,6 @@ namespace UnityEngine {
 			get { return gameObject.tag; }
 			set { gameObject.tag = value; }
 		}
-
-		public Renderer renderer {
-			get { return gameObject.GetComponent<Renderer>(); }
-		}
 	}
 
 	public class MonoBehaviour : Component {
@@ -131,10 +127,7 @@ namespace UnityEngine {
 		}
 	}
 
-	public class Renderer : Component {
-	}
-
-	public class SpriteRenderer : Renderer {
+	public class SpriteRenderer : Component {
 	}
 
 	public class TextMesh : Component {
